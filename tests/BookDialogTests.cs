@@ -59,11 +59,12 @@ namespace EBStudio2.Tests
         public void ShowsEveryValueOfTheBook()
         {
             BookInfo bi = Sample();
+            string[] values = Values(bi);
             using (BookDialog dlg = Open(bi))
             {
                 for (int i = 0; i < boxes.Length; i++)
                 {
-                    Assert.Equal(Values(bi)[i], Find<TextBox>(dlg, boxes[i]).Text);
+                    Assert.Equal(values[i], Find<TextBox>(dlg, boxes[i]).Text);
                 }
                 Assert.True(Find<CheckBox>(dlg, "separateMMData").Checked);
                 Assert.Equal("A1B2", Find<TextBox>(dlg, "hanStart").Text);
@@ -91,9 +92,10 @@ namespace EBStudio2.Tests
             Find<Button>(dlg, "OKButton").PerformClick();
 
             Assert.Equal(DialogResult.OK, dlg.DialogResult);
+            string[] values = Values(bi);
             for (int i = 0; i < boxes.Length; i++)
             {
-                Assert.Equal("V" + i, Values(bi)[i]);
+                Assert.Equal("V" + i, values[i]);
             }
             Assert.False(bi.separateMMData);
             Assert.Equal(0xA121, bi.hanStart);
@@ -143,20 +145,24 @@ namespace EBStudio2.Tests
         [Fact]
         public void TypeCodesAndComboIndexesMapBothWays()
         {
-            for (int i = 0; i < 9; i++)
+            for (int i = 0; i < 8; i++)
             {
                 BookInfo bi = Sample();
-                bi.bookTypeID = i < 8 ? i * 0x10 : 0x25;
+                bi.bookTypeID = i * 0x10;
                 BookDialog dlg = Open(bi);
                 ComboBox type = Find<ComboBox>(dlg, "bookTypeID");
-                Assert.Equal(i < 8 ? i : 6, type.SelectedIndex);
-                if (i < 8)
-                {
-                    type.SelectedIndex = 7 - i;
-                }
+                Assert.Equal(i, type.SelectedIndex);
+                type.SelectedIndex = 7 - i;
                 Find<Button>(dlg, "OKButton").PerformClick();
-                Assert.Equal(i < 8 ? (7 - i) * 0x10 : 0x60, bi.bookTypeID);
+                Assert.Equal((7 - i) * 0x10, bi.bookTypeID);
             }
+
+            BookInfo unknown = Sample();
+            unknown.bookTypeID = 0x25;
+            BookDialog unknownDlg = Open(unknown);
+            Assert.Equal(6, Find<ComboBox>(unknownDlg, "bookTypeID").SelectedIndex);
+            Find<Button>(unknownDlg, "OKButton").PerformClick();
+            Assert.Equal(0x60, unknown.bookTypeID);
         }
     }
 }

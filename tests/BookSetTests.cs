@@ -7,11 +7,11 @@ namespace EBStudio2.Tests
 {
     public class BookSetTests
     {
-        private static BookSet Load(string text)
+        private static BookSet Load(string text, BookSet bookSet = null)
         {
             string path = Path.GetTempFileName();
             File.WriteAllText(path, text, Encoding.GetEncoding("shift_jis"));
-            BookSet bookSet = new BookSet();
+            bookSet = bookSet ?? new BookSet();
             bookSet.LoadEBSFile(path);
             File.Delete(path);
             return bookSet;
@@ -51,10 +51,7 @@ namespace EBStudio2.Tests
             Assert.Equal("", bi.source[1].title);
             Assert.Equal(3, bi.source[1].sourceTypeID);
 
-            string path = Path.GetTempFileName();
-            File.WriteAllText(path, "EBType=1\n");
-            bookSet.LoadEBSFile(path);
-            File.Delete(path);
+            Load("EBType=1\n", bookSet);
             Assert.Empty(bookSet.booklist);
             Assert.Equal(0, bookSet.ebType);
             Assert.Equal(67, bookSet.indexDef);
