@@ -122,22 +122,25 @@ namespace EBStudio2.Tests
         }
 
         [Fact]
-        public void OKRefusesAnEmptyTitleOrFolderName()
+        public void OKRefusesAnEmptyTitleOrFolderNameOrABadStartCode()
         {
             BookInfo bi = Sample();
             using (BookDialog dlg = Open(bi))
             {
-                foreach (string name in new[] { "bookTitleTextBox", "dirNameTextBox" })
+                foreach (string name in new[] { "bookTitleTextBox", "dirNameTextBox", "hanStart", "zenStart" })
                 {
                     Find<TextBox>(dlg, "bookTitleTextBox").Text = "new title";
+                    Find<TextBox>(dlg, "dirNameTextBox").Text = "NEW";
+                    Find<TextBox>(dlg, "hanStart").Text = "B000";
                     Find<TextBox>(dlg, "copyrightTextBox").Text = "new.html";
                     TextBox empty = Find<TextBox>(dlg, name);
-                    empty.Text = "";
+                    empty.Text = name == "zenStart" ? "G1" : "";
                     Find<Button>(dlg, "OKButton").PerformClick();
 
                     Assert.True(empty.Focused);
                     Assert.True(dlg.Visible);
                     Assert.Equal(Values(Sample()), Values(bi));
+                    Assert.Equal(0xA1B2, bi.hanStart);
                 }
             }
         }

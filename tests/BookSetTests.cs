@@ -66,7 +66,7 @@ namespace EBStudio2.Tests
             BookSet bookSet = Load(
                 "MenuSearch=0\nWordSearchHyoki=0\nWordSearchKana=2\nEndWordSearchHyoki=1\n" +
                 "EndWordSearchKana=1\nKeywordSearch=2\nCrossSearch=1\nComplexSearch=1\nEBType=7\n");
-            Assert.Equal(67 | 4 | 8 | 128 | 32, bookSet.indexDef);
+            Assert.Equal(4 | 8 | 128 | 32, bookSet.indexDef);
             Assert.Equal(0, bookSet.ebType);
 
             bookSet = Load("KeywordSearch=1\n");

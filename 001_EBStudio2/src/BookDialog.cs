@@ -186,6 +186,22 @@ namespace EBStudio2
                 dirNameTextBox.Focus();
                 return;
             }
+            // Start codes are parsed as hex without a prefix, matching the "X" format used on
+            // load, so "A121" gives 0xA121. An empty or non-hex code takes the focus before
+            // anything is written.
+            int han, zen;
+            TextBox code = hanStart;
+            try
+            {
+                han = Convert.ToInt32(hanStart.Text, 16);
+                code = zenStart;
+                zen = Convert.ToInt32(zenStart.Text, 16);
+            }
+            catch (SystemException)
+            {
+                code.Focus();
+                return;
+            }
             bookInfo.bookTitle = bookTitleTextBox.Text;
             bookInfo.dirName = dirNameTextBox.Text;
 
@@ -206,11 +222,9 @@ namespace EBStudio2
 
             bookInfo.separateMMData = separateMMData.Checked;
 
-            // Start codes are parsed as hex without a prefix, matching the "X" format used on
-            // load, so "A121" gives 0xA121. The cast keeps only the low 16 bits, so "1A121" also
-            // becomes 0xA121.
-            bookInfo.hanStart = (UInt16)Convert.ToInt32(hanStart.Text, 16);
-            bookInfo.zenStart = (UInt16)Convert.ToInt32(zenStart.Text, 16);
+            // The cast keeps only the low 16 bits, so "1A121" also becomes 0xA121.
+            bookInfo.hanStart = (UInt16)han;
+            bookInfo.zenStart = (UInt16)zen;
 
             // With no selection the index is -1, which also falls to the default and stores 0x60.
             switch ( bookTypeID.SelectedIndex )

@@ -57,8 +57,8 @@ namespace EBStudio2
 			// Reset everything first, so a second load never mixes books or options with the
 			// previous file.
 			Clear();
-			// Start from bits 1, 2 and 64 (0x43 = 67). The search keys below can only OR bits in,
-			// so a 0 in the file never turns these three off.
+			// Start from bits 1, 2 and 64 (0x43 = 67). The keys for these three turn their bit off
+			// for any value but 1; a missing key keeps it on.
 			indexDef = 0x43;
 
 			try
@@ -138,6 +138,10 @@ namespace EBStudio2
 								// a bit.
 								this.indexDef |= 64;
 							}
+							else
+							{
+								this.indexDef &= ~64;
+							}
 						}
 						else if (name == "WordSearchHyoki")
 						{
@@ -145,12 +149,20 @@ namespace EBStudio2
 							{
 								this.indexDef |= 1;
 							}
+							else
+							{
+								this.indexDef &= ~1;
+							}
 						}
 						else if (name == "WordSearchKana")
 						{
 							if (int.Parse(value) == 1)
 							{
 								this.indexDef |= 2;
+							}
+							else
+							{
+								this.indexDef &= ~2;
 							}
 						}
 						else if (name == "EndWordSearchHyoki")
