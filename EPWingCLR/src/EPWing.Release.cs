@@ -15,7 +15,7 @@ namespace EPWingCLR
 		{
 			if (this.m_epwing != null)
 			{
-				Module1.delete(this.m_epwing, (uint)3592);
+				Module1.delete(this.m_epwing, 3592);
 				this.m_epwing = null;
 			}
 		}

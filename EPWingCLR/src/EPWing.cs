@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.InteropServices;
 
 namespace EPWingCLR
 {
@@ -18,50 +17,49 @@ namespace EPWingCLR
 			// The local copy keeps a concurrent unsubscribe from nulling the delegate between the
 			// check and the call.
 			ConvertEventHandler convertEvent = this.ConvertEvent;
-			string str = new string(msg);
 			if (convertEvent != null)
 			{
-				convertEvent(str);
+				convertEvent(new string(msg));
 			}
 		}
 
-		protected void raise_ConvertEvent(string value0)
+		protected void raise_ConvertEvent(string message)
 		{
 			ConvertEventHandler convertEvent = this.ConvertEvent;
 			if (convertEvent != null)
 			{
-				convertEvent(value0);
+				convertEvent(message);
 			}
 		}
 
 		public unsafe EPWing()
 		{
-			bool flag = false;
-			CEPWing* cEPWingPointer;
-			CEPWing* cEPWingPointer1 = (CEPWing*)Module1.@new(3592);
+			bool constructed = false;
+			CEPWing* epwing;
+			CEPWing* block = (CEPWing*)Module1.@new(3592);
 			try
 			{
-				if (cEPWingPointer1 != null)
+				if (block != null)
 				{
-					cEPWingPointer = Module1.wm(cEPWingPointer1);
-					flag = true;
+					epwing = Module1.wm(block);
+					constructed = true;
 				}
 				else
 				{
-					cEPWingPointer = null;
-					flag = true;
+					epwing = null;
+					constructed = true;
 				}
 			}
 			finally
 			{
-				// Module1.wm threw before flag was set, so the unowned 3592-byte block is freed
-				// here; success or a null allocation frees nothing.
-				if (!flag)
+				// Module1.wm threw before constructed was set, so the unowned 3592-byte block is
+				// freed here; success or a null allocation frees nothing.
+				if (!constructed)
 				{
-					Module1.delete(cEPWingPointer1, (uint)3592);
+					Module1.delete(block, 3592);
 				}
 			}
-			this.m_epwing = cEPWingPointer;
+			this.m_epwing = epwing;
 		}
 
 		public unsafe void closeCatalog()
@@ -89,10 +87,10 @@ namespace EPWingCLR
 			return Module1.vv(this.m_epwing);
 		}
 
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose(bool disposing)
 		{
 			// wp runs only when disposing is true.
-			if (A_0)
+			if (disposing)
 			{
 				this.wp();
 			}
