@@ -208,27 +208,27 @@ namespace EBStudio2
 						{
 							// Flag keys treat any nonzero number as true. For example, 2 also
 							// enables the flag.
-							this.convertOpt.refAuto = (int.Parse(value) == 0 ? false : true);
+							this.convertOpt.refAuto = int.Parse(value) != 0;
 						}
 						else if (name == "makeFig")
 						{
-							this.convertOpt.makeFig = (int.Parse(value) == 0 ? false : true);
+							this.convertOpt.makeFig = int.Parse(value) != 0;
 						}
 						else if (name == "inlineImg")
 						{
-							this.convertOpt.inlineImg = (int.Parse(value) == 0 ? false : true);
+							this.convertOpt.inlineImg = int.Parse(value) != 0;
 						}
 						else if (name == "topMenu")
 						{
-							this.convertOpt.topMenu = (int.Parse(value) == 0 ? false : true);
+							this.convertOpt.topMenu = int.Parse(value) != 0;
 						}
 						else if (name == "delBlank")
 						{
-							this.convertOpt.delBlank = (int.Parse(value) == 0 ? false : true);
+							this.convertOpt.delBlank = int.Parse(value) != 0;
 						}
 						else if (name == "delSym")
 						{
-							this.convertOpt.delSym = (int.Parse(value) == 0 ? false : true);
+							this.convertOpt.delSym = int.Parse(value) != 0;
 						}
 						else if (name == "delChars")
 						{
@@ -236,15 +236,15 @@ namespace EBStudio2
 						}
 						else if (name == "titleWord")
 						{
-							this.convertOpt.titleWord = (int.Parse(value) == 0 ? false : true);
+							this.convertOpt.titleWord = int.Parse(value) != 0;
 						}
 						else if (name == "autoWord")
 						{
-							this.convertOpt.autoWord = (int.Parse(value) == 0 ? false : true);
+							this.convertOpt.autoWord = int.Parse(value) != 0;
 						}
 						else if (name == "autoEWord")
 						{
-							this.convertOpt.autoEWord = (int.Parse(value) == 0 ? false : true);
+							this.convertOpt.autoEWord = int.Parse(value) != 0;
 						}
 						else if (name == "kanaSep1")
 						{
@@ -256,7 +256,7 @@ namespace EBStudio2
 						}
 						else if (name == "hyokiSep")
 						{
-							this.convertOpt.hyokiSep = (int.Parse(value) == 0 ? false : true);
+							this.convertOpt.hyokiSep = int.Parse(value) != 0;
 						}
 						else if (name == "srchUnit")
 						{
@@ -264,23 +264,23 @@ namespace EBStudio2
 						}
 						else if (name == "paraHdr")
 						{
-							this.convertOpt.paraHdr = (int.Parse(value) == 0 ? false : true);
+							this.convertOpt.paraHdr = int.Parse(value) != 0;
 						}
 						else if (name == "ruby")
 						{
-							this.convertOpt.ruby = (int.Parse(value) == 0 ? false : true);
+							this.convertOpt.ruby = int.Parse(value) != 0;
 						}
 						else if (name == "paraBr")
 						{
-							this.convertOpt.paraBr = (int.Parse(value) == 0 ? false : true);
+							this.convertOpt.paraBr = int.Parse(value) != 0;
 						}
 						else if (name == "singleLine")
 						{
-							this.convertOpt.singleLine = (int.Parse(value) == 0 ? false : true);
+							this.convertOpt.singleLine = int.Parse(value) != 0;
 						}
 						else if (name == "subTitle")
 						{
-							this.convertOpt.subTitle = (int.Parse(value) == 0 ? false : true);
+							this.convertOpt.subTitle = int.Parse(value) != 0;
 						}
 						else if (name == "dfnStyle")
 						{
@@ -288,19 +288,19 @@ namespace EBStudio2
 						}
 						else if (name == "eijiPronon")
 						{
-							this.convertOpt.eijiPronon = (int.Parse(value) == 0 ? false : true);
+							this.convertOpt.eijiPronon = int.Parse(value) != 0;
 						}
 						else if (name == "eijiPartOfSpeech")
 						{
-							this.convertOpt.eijiPartOfSpeech = (int.Parse(value) == 0 ? false : true);
+							this.convertOpt.eijiPartOfSpeech = int.Parse(value) != 0;
 						}
 						else if (name == "eijiBreak")
 						{
-							this.convertOpt.eijiBreak = (int.Parse(value) == 0 ? false : true);
+							this.convertOpt.eijiBreak = int.Parse(value) != 0;
 						}
 						else if (name == "eijiKana")
 						{
-							this.convertOpt.eijiKana = (int.Parse(value) == 0 ? false : true);
+							this.convertOpt.eijiKana = int.Parse(value) != 0;
 						}
 						else if (name == "eijiYomi")
 						{
@@ -308,7 +308,7 @@ namespace EBStudio2
 						}
 						else if (name == "dispKeyInSelList")
 						{
-							this.convertOpt.dispKeyInSelList = (int.Parse(value) == 0 ? false : true);
+							this.convertOpt.dispKeyInSelList = int.Parse(value) != 0;
 						}
 						else if (name == "titleOrder")
 						{
@@ -316,7 +316,7 @@ namespace EBStudio2
 						}
 						else if (name == "omitHeader")
 						{
-							this.convertOpt.omitHeader = (int.Parse(value) == 0 ? false : true);
+							this.convertOpt.omitHeader = int.Parse(value) != 0;
 						}
 						else if (name == "addKana")
 						{
@@ -324,7 +324,7 @@ namespace EBStudio2
 						}
 						else if (name == "autoKana")
 						{
-							this.convertOpt.autoKana = (int.Parse(value) == 0 ? false : true);
+							this.convertOpt.autoKana = int.Parse(value) != 0;
 						}
 						else if (name == "kwordLen")
 						{
@@ -345,23 +345,23 @@ namespace EBStudio2
 						}
 						else if (name == "HTagIndex")
 						{
-							this.convertOpt.HTagIndex = (int.Parse(value) == 0 ? false : true);
+							this.convertOpt.HTagIndex = int.Parse(value) != 0;
 						}
 						else if (name == "HTagMenu")
 						{
-							this.convertOpt.HTagMenu = (int.Parse(value) == 0 ? false : true);
+							this.convertOpt.HTagMenu = int.Parse(value) != 0;
 						}
 						else if (name == "DTTagIndex")
 						{
-							this.convertOpt.DTTagIndex = (int.Parse(value) == 0 ? false : true);
+							this.convertOpt.DTTagIndex = int.Parse(value) != 0;
 						}
 						else if (name == "delLeadNo")
 						{
-							this.convertOpt.delLeadNo = (int.Parse(value) == 0 ? false : true);
+							this.convertOpt.delLeadNo = int.Parse(value) != 0;
 						}
 						else if (name == "autoUniGaiji")
 						{
-							this.convertOpt.autoUniGaiji = (int.Parse(value) == 0 ? false : true);
+							this.convertOpt.autoUniGaiji = int.Parse(value) != 0;
 						}
 						else if (name == "leftMargin")
 						{
@@ -381,7 +381,7 @@ namespace EBStudio2
 						}
 						else if (name == "optMono")
 						{
-							this.convertOpt.optMono = (int.Parse(value) == 0 ? false : true);
+							this.convertOpt.optMono = int.Parse(value) != 0;
 						}
 						else if (name == "pdicTitle")
 						{
